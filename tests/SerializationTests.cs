@@ -2,6 +2,7 @@ namespace TalriTec.Serialization.Json.Tests
 {
 	using System;
 	using System.IO;
+	using System.IO.Compression;
 	using System.Text;
 	using TalriTec.Serialization.Json.Exceptions;
 	using TalriTec.Serialization.Json.Serializers;
@@ -40,6 +41,30 @@ namespace TalriTec.Serialization.Json.Tests
 			string json = Write(typeof(MemoryStream), new MemoryStream(Encoding.ASCII.GetBytes("0123456789")));
 			Assert.Equal("\"MDEyMzQ1Njc4OQ==\"", json);
 			Assert.Equal("0123456789", Encoding.ASCII.GetString(((MemoryStream)Read(typeof(Stream), json)).ToArray()));
+		}
+
+		/// <summary>A stream not at its start gives the bytes after its position.</summary>
+		[Fact]
+		public void StreamFromPosition()
+		{
+			var stream = new MemoryStream(Encoding.ASCII.GetBytes("0123456789")) { Position = 5 };
+			Assert.Equal("56789", Encoding.ASCII.GetString(((MemoryStream)Read(typeof(Stream), Write(typeof(Stream), stream))).ToArray()));
+		}
+
+		/// <summary>A stream that reads in parts is written as one valid base64 string.</summary>
+		[Fact]
+		public void StreamReadInParts()
+		{
+			var bytes = new byte[100000];
+			new Random(1).NextBytes(bytes);
+			var compressed = new MemoryStream();
+			using (var zip = new GZipStream(compressed, CompressionMode.Compress, true))
+			{
+				zip.Write(bytes, 0, bytes.Length);
+			}
+			compressed.Position = 0;
+			string json = Write(typeof(Stream), new GZipStream(compressed, CompressionMode.Decompress));
+			Assert.Equal(bytes, ((MemoryStream)Read(typeof(Stream), json)).ToArray());
 		}
 
 		/// <summary>A Uri is written as its text and read back.</summary>

@@ -87,8 +87,8 @@ namespace TalriTec.Serialization.Json.Serializers
 			// example, a 10-byte stream is written as one 16-character string.
 			if (valueStream.CanSeek && valueStream.Length < bufferSize)
 			{
-				valueStream.Read(buffer, 0, buffer.Length);
-				string json = Convert.ToBase64String(buffer, 0, (int)valueStream.Length);
+				int count = valueStream.ReadAtLeast(buffer, buffer.Length, false);
+				string json = Convert.ToBase64String(buffer, 0, count);
 				writer.WriteString(json);
 				return;
 			}
@@ -97,7 +97,7 @@ namespace TalriTec.Serialization.Json.Serializers
 			// Quotes are written raw around the chunks, because each chunk passed to WriteString
 			// would become a separate string literal.
 			writer.WriteJson("\"");
-			while ((length = valueStream.Read(buffer, 0, buffer.Length)) > 0)
+			while ((length = valueStream.ReadAtLeast(buffer, buffer.Length, false)) > 0)
 			{
 				string json = Convert.ToBase64String(buffer, 0, length);
 				writer.WriteJson(json);
