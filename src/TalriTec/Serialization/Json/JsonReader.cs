@@ -74,7 +74,7 @@ namespace TalriTec.Serialization.Json
 				return;
 			}
 			var word = new StringBuilder().Append((char)c);
-			while (input.Peek() >= 0 && (char.IsLetterOrDigit((char)input.Peek()) || "+-.".IndexOf((char)input.Peek()) >= 0))
+			for (int next = input.Peek(); next >= 0 && (char.IsLetterOrDigit((char)next) || "+-.".IndexOf((char)next) >= 0); next = input.Peek())
 			{
 				word.Append((char)input.Read());
 			}
