@@ -67,11 +67,13 @@ namespace TalriTec.Serialization.Json.Tests
 			Assert.Equal(bytes, ((MemoryStream)Read(typeof(Stream), json)).ToArray());
 		}
 
-		/// <summary>A Uri is written as its text and read back.</summary>
-		[Fact]
-		public void UriRoundTrip()
+		/// <summary>An absolute or relative Uri is written as its text and read back.</summary>
+		[Theory]
+		[InlineData("https://example.org/a?b=c")]
+		[InlineData("../a?b=c")]
+		public void UriRoundTrip(string text)
 		{
-			var uri = new Uri("https://example.org/a?b=c");
+			var uri = new Uri(text, UriKind.RelativeOrAbsolute);
 			Assert.Equal(uri, Read(typeof(Uri), Write(typeof(Uri), uri)));
 		}
 

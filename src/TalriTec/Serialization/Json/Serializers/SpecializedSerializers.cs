@@ -144,9 +144,8 @@ namespace TalriTec.Serialization.Json.Serializers
 			}
 
 			string value = reader.ReadString(false);
-			// A relative address throws UriFormatException, because this constructor only accepts
-			// absolute URIs.
-			var uri = new Uri(value);
+			// A relative address is read back as a relative Uri, as Serialize writes it.
+			var uri = new Uri(value, UriKind.RelativeOrAbsolute);
 			return uri;
 		}
 
