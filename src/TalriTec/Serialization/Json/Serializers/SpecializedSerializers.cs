@@ -113,7 +113,7 @@ namespace TalriTec.Serialization.Json.Serializers
 		/// </returns>
 		public override string ToString()
 		{
-			return string.Format("stream");
+			return "stream";
 		}
 	}
 
