@@ -145,8 +145,7 @@ namespace TalriTec.Serialization.Json.Serializers
 
 			string value = reader.ReadString(false);
 			// A relative address is read back as a relative Uri, as Serialize writes it.
-			var uri = new Uri(value, UriKind.RelativeOrAbsolute);
-			return uri;
+			return new Uri(value, UriKind.RelativeOrAbsolute);
 		}
 
 		/// <summary>
